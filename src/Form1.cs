@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using Application = Sdl.MultiTerm.TMO.Interop.Application;
 
 namespace WindowsFormsApp1 {
     public partial class Form1 : Form {
