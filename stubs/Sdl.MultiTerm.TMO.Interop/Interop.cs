@@ -28,14 +28,13 @@ namespace Sdl.MultiTerm.TMO.Interop {
 
     public class Termbase {
         internal Termbase(XElement root) {
-            Entries = new Entries { Count = root.Elements("entry").Count() };
-            Definition = new Definition {
-                Indexes = root.Elements("index").Select(x => new Index {
-                    Locale = (string)x.Attribute("locale"), Language = (string)x.Attribute("language") }).ToList() };
+            Entries.Count = root.Elements("entry").Count();
+            Definition.Indexes = root.Elements("index").Select(x => new Index {
+                Locale = (string)x.Attribute("locale"), Language = (string)x.Attribute("language") }).ToList();
         }
 
-        public Entries Entries { get; }
-        public Definition Definition { get; }
+        public Entries Entries { get; } = new Entries();
+        public Definition Definition { get; } = new Definition();
     }
 
     public class Entries {
